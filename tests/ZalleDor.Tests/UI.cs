@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZalleDor.Tests
+{
+    /// <summary>Runs test bodies on one UI thread, makes fresh main windows and answers modal windows.</summary>
+    static class UI
+    {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static UI()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() =>
+                {
+                    try { body(); } catch (Exception ex) { error = ex; }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    done.Set();
+                });
+                done.WaitOne();
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>A main window on an empty log with default settings, shown.</summary>
+        public static Form1 NewForm(Action settings = null)
+        {
+            foreach (string file in Directory.GetFiles(MainWorker.userPathSettings)) File.Delete(file);
+            Variables.LogFile = Path.Combine(MainWorker.userPathSettings, "log" + Guid.NewGuid().ToString("N") + ".db");
+            Variables.currentBand = "20";
+            Variables.currentMode = "CW";
+            Variables.userPasswordStatus = "";
+            settings?.Invoke();
+            Form1 form = new Form1();
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static void Pump(int milliseconds = 50)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do { Application.DoEvents(); Thread.Sleep(5); } while (DateTime.Now < end);
+        }
+
+        /// <summary>Runs trigger; each modal window it opens is handed to answer, which must close it.</summary>
+        public static void Modal(Action trigger, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (modal != null) answer(modal);
+            };
+            timer.Start();
+            try { trigger(); } finally { timer.Stop(); }
+        }
+
+        public static void Key(Control box, char key)
+        {
+            box.Focus();
+            Invoke(box, "OnKeyPress", new KeyPressEventArgs(key));
+        }
+
+        public static object Invoke(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>Types a contact into the main fields and presses Enter in the call field.</summary>
+        public static void Log(Form1 form, string call, string band, string mode, string spcNum, string country = "")
+        {
+            form.txtEntryCall.Text = call;
+            form.txtEntryBand.Text = band;
+            form.txtEntryMode.Text = mode;
+            form.txtEntrySpcNum.Text = spcNum;
+            form.txtEntryCountryWorked.Text = country;
+            Key(form.txtEntryCall, '\r');
+        }
+    }
+}
