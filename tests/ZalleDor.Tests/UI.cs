@@ -70,10 +70,11 @@ namespace ZalleDor.Tests
         public static void Modal(Action trigger, Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var answered = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += (s, e) =>
             {
-                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (modal != null) answer(modal);
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                if (modal != null && answered.Add(modal)) modal.BeginInvoke((Action)(() => answer(modal)));
             };
             timer.Start();
             try { trigger(); } finally { timer.Stop(); }
