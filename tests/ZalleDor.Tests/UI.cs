@@ -103,3 +103,42 @@ namespace ZalleDor.Tests
         }
     }
 }
+
+namespace ZalleDor.Tests
+{
+    /// <summary>Another copy of the program, with its own HOME and the given settings.</summary>
+    sealed class OtherCopy : IDisposable
+    {
+        readonly System.Diagnostics.Process process;
+
+        public OtherCopy(int waitForPort, params string[] settings)
+        {
+            string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), folder = Path.Combine(home, ".config", "ZalleDor");
+            Directory.CreateDirectory(folder);
+            string xml = "<Settings>";
+            for (int i = 0; i < settings.Length; i += 2) xml += "<" + settings[i] + ">" + settings[i + 1] + "</" + settings[i] + ">";
+            File.WriteAllText(Path.Combine(folder, "Settings.xml"), xml + "</Settings>");
+            var start = new System.Diagnostics.ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalleDor.exe")) { UseShellExecute = false };
+            start.EnvironmentVariables["HOME"] = home;
+            process = System.Diagnostics.Process.Start(start);
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+            {
+                try { new System.Net.Sockets.TcpClient("127.0.0.1", waitForPort).Close(); return; } catch (System.Net.Sockets.SocketException) { }
+            }
+        }
+
+        public static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+        }
+    }
+}
