@@ -24,6 +24,7 @@ namespace ZalleDor.Tests
                 string log = Variables.LogFile;
                 form.Close();
                 Form1 again = new Form1();
+                again.Show();
                 Assert.Equal(log, Variables.LogFile);
                 Assert.Equal(3, again.listView1.Items.Count);
                 Assert.Equal("MI", QSOList.QSOlist[1].fldSPCNum);

@@ -37,7 +37,7 @@ namespace ZalleDor.Tests
                 work.Add(() =>
                 {
                     try { body(); } catch (Exception ex) { error = ex; }
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) { f.Close(); f.Dispose(); }
                     done.Set();
                 });
                 done.WaitOne();
