@@ -443,7 +443,7 @@ namespace ZalleDor
             this.lblEntryCategory.Location = new Point(922, 120);
             this.lblEntryCategory.Text = "Category";
             this.lblNew.AutoSize = true;
-            this.lblNew.Location = new Point(320, 50);
+            this.lblNew.Location = new Point(293, 30);
             this.lblNew.Text = "new";
             this.lblNew.ForeColor = Color.Red;
             this.lblNew.Visible = false;

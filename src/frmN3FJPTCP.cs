@@ -19,8 +19,9 @@ namespace ZalleDor
             txtTransferPort = Add(new TextBox { Text = Variables.APITransferPort.ToString() }, 215, 67, 60, 20);
             FormClosing += (s, e) =>
             {
-                int.TryParse(txtServerPort.Text, out Variables.APIServerPort);
-                int.TryParse(txtTransferPort.Text, out Variables.APITransferPort);
+                int port;
+                Variables.APIServerPort = int.TryParse(txtServerPort.Text, out port) ? port : Variables.APIServerPort;
+                Variables.APITransferPort = int.TryParse(txtTransferPort.Text, out port) ? port : Variables.APITransferPort;
                 Variables.APITransferAddress = txtTransferAddress.Text;
                 Variables.APIServerOn = chkServerOn.Checked;
                 N3FJPAPIServer.Stop();

@@ -4,7 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/ZalleDor.Tests/ZalleDor.Tests.csproj -nologo -v q || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 HOME=$(mktemp -d) MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" \
   mono "$runner" tests/ZalleDor.Tests/bin/Debug/net48/ZalleDor.Tests.dll -noshadow -parallel none | tee "$out"
