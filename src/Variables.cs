@@ -66,7 +66,7 @@ namespace ZalleDor
         {
             if (LogFile == "")
             {
-                LogFile = MainWorker.userPathSettings + "\\ContestLog.db";
+                LogFile = Path.Combine(MainWorker.userPathSettings, "ContestLog.db");
             }
             if (!File.Exists(SettingsFile))
             {
