@@ -65,7 +65,9 @@ namespace ZalleDor.Tests
                 StringFunctions.NumberForce(backspace, true, false);
                 StringFunctions.NumberForce(point, true, true);
                 Assert.Equal(new[] { true, false, false }, new[] { letter.Handled, backspace.Handled, point.Handled });
-                UI.Key(form.txtEntryNameR, 'm');
+                KeyPressEventArgs first = new KeyPressEventArgs('m');
+                UI.Invoke(form, "txtEntryNameR_KeyPress", form.txtEntryNameR, first);
+                Assert.Equal('M', first.KeyChar);
                 KeyPressEventArgs digit = new KeyPressEventArgs('x');
                 UI.Invoke(form, "txtEntryRSTS_KeyPress", form.txtEntryRSTS, digit);
                 Assert.True(digit.Handled);
