@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -24,13 +25,26 @@ namespace ZalleDor
             Controls.Add(control);
             return control;
         }
+    }
 
-        /// <summary>Draws one labelled bar per entry, scaled to the highest.</summary>
-        public static void DrawBars(Graphics g, Rectangle area, List<KeyValuePair<string, int>> bars, Font font)
+    /// <summary>A window that draws one labelled bar per entry of its data, scaled to the highest.</summary>
+    class BarGraphWindow : ToolWindow
+    {
+        readonly Func<List<KeyValuePair<string, int>>> data;
+
+        public BarGraphWindow(string title, int width, int height, Func<List<KeyValuePair<string, int>>> data) : base(title, width, height)
         {
+            this.data = data;
+            ResizeRedraw = true;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            List<KeyValuePair<string, int>> bars = data();
+            Rectangle area = new Rectangle(10, 10, ClientSize.Width - 20, ClientSize.Height - 50);
             if (bars.Count == 0)
             {
-                g.DrawString("Nothing to show yet.", font, Brushes.Black, area.Location);
+                e.Graphics.DrawString("Nothing to show yet.", Font, Brushes.Black, area.Location);
                 return;
             }
             int width = area.Width / bars.Count, highest = bars.Max(b => b.Value);
@@ -38,9 +52,9 @@ namespace ZalleDor
             {
                 int height = (area.Height - 40) * bars[i].Value / highest;
                 int x = area.X + i * width;
-                g.FillRectangle(Brushes.SteelBlue, x + 2, area.Bottom - 20 - height, width - 4, height);
-                g.DrawString(bars[i].Value.ToString(), font, Brushes.Black, x + 2, area.Bottom - 36 - height);
-                g.DrawString(bars[i].Key, font, Brushes.Black, x + 2, area.Bottom - 16);
+                e.Graphics.FillRectangle(Brushes.SteelBlue, x + 2, area.Bottom - 20 - height, width - 4, height);
+                e.Graphics.DrawString(bars[i].Value.ToString(), Font, Brushes.Black, x + 2, area.Bottom - 36 - height);
+                e.Graphics.DrawString(bars[i].Key, Font, Brushes.Black, x + 2, area.Bottom - 16);
             }
         }
     }

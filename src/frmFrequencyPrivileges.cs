@@ -29,10 +29,13 @@ namespace ZalleDor
             };
         }
 
+        static string[][] rows;
+
+        /// <summary>The data file's rows, read once.</summary>
         static string[][] Rows()
         {
-            return File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrequencyPrivileges.txt"))
-                .Where(l => l.Length > 0 && !l.StartsWith("#")).Select(l => l.Split(' ')).ToArray();
+            return rows ?? (rows = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrequencyPrivileges.txt"))
+                .Where(l => l.Length > 0 && !l.StartsWith("#")).Select(l => l.Split(' ')).ToArray());
         }
 
         /// <summary>The classes (letters, in E A G T N order) whose ranges hold the frequency, edges included.</summary>
