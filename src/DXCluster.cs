@@ -20,11 +20,14 @@ namespace ZalleDor
         public static List<DXSpot> Spots = new List<DXSpot>();
         public static event Action<DXSpot> SpotReceived;
 
-        public static bool Connected { get { return client != null && client.Connected; } }
+        static volatile bool closedByCluster;
+
+        public static bool Connected { get { return client != null && client.Connected && !closedByCluster; } }
 
         public static void Connect(string host, int port, string call)
         {
             client = new TcpClient(host, port);
+            closedByCluster = false;
             NetworkStream stream = client.GetStream();
             writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
             writer.WriteLine(call);
@@ -54,6 +57,7 @@ namespace ZalleDor
                 catch (ObjectDisposedException)
                 {
                 }
+                closedByCluster = true;
             }) { IsBackground = true }.Start();
         }
 

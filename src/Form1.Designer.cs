@@ -532,6 +532,7 @@ namespace ZalleDor
             this.listView1.TabStop = false;
             this.listView1.SelectedIndexChanged += new EventHandler(this.listView1_SelectedIndexChanged);
             this.listView1.ColumnWidthChanged += new ColumnWidthChangedEventHandler(this.listView1_ColumnWidthChanged);
+            this.listView1.ColumnReordered += new ColumnReorderedEventHandler(this.listView1_ColumnReordered);
             this.fileToolStripMenuItem.Text = "&File";
             this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {this.historyFileToolStripMenuItem, this.transferViaAPIToolStripMenuItem, this.webUploadContestStatusToolStripMenuItem, this.n3FJPHTMLFormattedToolStripMenuItem, this.otherOnlineScoreSitesToolStripMenuItem});
             this.historyFileToolStripMenuItem.Text = "History file";

@@ -71,27 +71,41 @@ namespace ZalleDor
             UpdateTotalOperatingTime();
             NBaC = new NetworkBandAndChat(this);
             tmrTCPCheckRequest.Enabled = NetworkLogging.TCPNetworkLogging && NetworkLogging.TCPNetworkClient;
-            try
+            // Each connection starts on its own, so one that fails does not stop the others.
+            Action<Action> startNetwork = start =>
             {
-                if (NetworkLogging.TCPNetworkLogging)
+                try
                 {
-                    NBaC.Start();
+                    start();
                 }
-                if (Variables.APIServerOn)
+                catch (SocketException ex)
                 {
-                    N3FJPAPIServer.Start(this, Variables.APIServerPort);
+                    lblSmallDialogue.Text = "Network: " + ex.Message;
                 }
-                DXCluster.SpotReceived += ShowSpot;
-                if (Variables.ClusterAddress != "")
-                {
-                    DXCluster.Connect(Variables.ClusterAddress, Variables.ClusterPort, Variables.StationCall);
-                }
+            };
+            if (NetworkLogging.TCPNetworkLogging)
+            {
+                startNetwork(NBaC.Start);
             }
-            catch (SocketException ex)
+            if (Variables.APIServerOn)
             {
-                lblSmallDialogue.Text = "Network: " + ex.Message;
+                startNetwork(() => N3FJPAPIServer.Start(this, Variables.APIServerPort));
+            }
+            DXCluster.SpotReceived += ShowSpot;
+            if (Variables.ClusterAddress != "")
+            {
+                startNetwork(() => DXCluster.Connect(Variables.ClusterAddress, Variables.ClusterPort, Variables.StationCall));
             }
             fileTimer.Enabled = true;
+            // The separate results window opens at start as it does after the settings dialog.
+            Shown += (sender, e) =>
+            {
+                if (!SuperCheckPartial.currentlyShowingForm && SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeperateForm)
+                {
+                    new frmSCP(txtEntryCall) { Owner = this }.Show();
+                    txtEntryCall.Focus();
+                }
+            };
         }
 
         /// <summary>Reloads the log file into QSOList, the log list, the multiplier lists and the section colours.</summary>
@@ -136,6 +150,12 @@ namespace ZalleDor
             new XDocument(new XElement("Columns", listView1.Columns.Cast<ColumnHeader>().Select(c => new XElement("Column", get(c))))).Save(MainWorker.userPathSettings + "\\" + file);
         }
 
+        /// <summary>The order file is written when the user moves a column (after the move takes effect), so deleting it resets the order.</summary>
+        private void listView1_ColumnReordered(object sender, ColumnReorderedEventArgs e)
+        {
+            BeginInvoke((Action)(() => WriteColumnValues("MainListColumnOrder.xml", c => c.DisplayIndex)));
+        }
+
         private void listView1_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
             NeedToSaveColumnWidth = true;
@@ -173,6 +193,7 @@ namespace ZalleDor
             lblDialogue.Text = "";
             lblPossibleDuplicates.Text = "";
             lblFormBearing.Text = "Bearing:";
+            MainWorker.ClearNoCountryMessage(lblSmallDialogue);
             tmrWinkeyStatus.Enabled = false;
             LooptimerDelay.Enabled = false;
             Winkey.Clear();
@@ -237,7 +258,6 @@ namespace ZalleDor
             {
                 WriteColumnValues("MainListColumnWidth.xml", c => c.Width);
             }
-            WriteColumnValues("MainListColumnOrder.xml", c => c.DisplayIndex);
             fileTimer.Enabled = false;
             tmrWinkeyStatus.Enabled = false;
             LooptimerDelay.Enabled = false;

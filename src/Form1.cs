@@ -347,7 +347,7 @@ namespace ZalleDor
         {
             if (MessageBox.Show("If you are just getting started with FENVIDEX's Italian A.R.I. International DX Contest Log and you need additional help, you'll find the online help resources useful, but please don’t begin there!\r\n\r\n" + "First, please enter some test contacts, try some of the settings and see what happens.\r\n\r\nAfter using FENVIDEX's Italian A.R.I. International DX Contest Log for just a few minutes, I hope that you will find the basic features very easy and intuitive.\r\n\r\nThe best way to learn is by experience.  Once you get the feel of the software, you'll likely find that you won't need any additional help at all!\r\n\r\n" + "To enter a contact, just type the data in the appropriate fields and press enter.\r\n\r\nYou can move from one field to the next by pressing space bar or tab.\r\n\r\nTo edit or delete a contact, just click on it and then click the appropriate command button that appears.\r\n\r\nTo clear all the fields at once, press Esc.\r\n\r\n" + "After the contest, to submit your entry, just click File > Write Cabrillo (Contest Submittal) from the menu options, complete the form that appears and e-mail the file that is created.\r\n\r\n" + "After experimenting, to clear your test data and start a new contest, click File > New.\r\n\r\n" + "If you would like to proceed to the online help page now for lots more details, please click Yes.", "Proceed To Online Help?  Much of what you need to know is right here!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Process.Start("http://www.fenvidex.example/help");
+                MiscellaneousFunctions.OpenUrl("http://www.fenvidex.example/help");
             }
         }
         /// <summary>
@@ -669,7 +669,7 @@ namespace ZalleDor
             System.Media.SystemSounds.Beep.Play();
             if (MessageBox.Show("In response to the often asked question, for which Jane and I are extremely grateful...\r\n\r\n'I know your upgrades are free, but I also realize how much time and effort coding enhancements and new programs takes and that your pricing policy doesn't fully reflect that. Can I send you something to show my appreciation for your continued efforts?'\r\n\r\nYes, thanks so much, your continued support in any amount is very welcome and deeply appreciated!\r\n\r\nPlease click Yes to easily donate on line, or send cash, a check or money order, payable to Telvalin Inc. to:\r\n\r\nJohn Sample, FENVIDEX\r\n100 Example St\r\nSampletown, XX, 00000-0000\r\n\r\nThanks so much for your continued support!", "Thanks so much for your continued support!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Process.Start("http://www.fenvidex.example/donations.html");
+                MiscellaneousFunctions.OpenUrl("http://www.fenvidex.example/donations.html");
             }
         }
         private void lvDXSpot_KeyPress(object sender, KeyPressEventArgs e)
@@ -784,7 +784,7 @@ namespace ZalleDor
         {
             try
             {
-                Process.Start("http://www.fenvidex.example/help/contestchecklist.html");
+                MiscellaneousFunctions.OpenUrl("http://www.fenvidex.example/help/contestchecklist.html");
             }
             catch (Exception e2)
             {

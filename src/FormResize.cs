@@ -59,9 +59,10 @@ namespace ZalleDor
             {
                 return;
             }
+            // The panel's children take its font, which is already scaled.
             foreach (Control child in c.Controls)
             {
-                Scale(child, x, y, false, false, fonts, columns);
+                Scale(child, x, y, false, false, false, columns);
             }
         }
     }

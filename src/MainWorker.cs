@@ -26,6 +26,7 @@ namespace ZalleDor
         public static Dictionary<string, string> CallHistory = new Dictionary<string, string>();
         static double? shortPathBearing = null;
         static bool showingLongPath = false;
+        static string filledCQZone = "", filledITUZone = "";
 
         public static void BuildSectionLabels(Panel panel)
         {
@@ -106,17 +107,20 @@ namespace ZalleDor
             {
                 form.txtEntryCountryWorked.Text = "";
                 small.Text = "No country found for " + call.Text;
+                form.lblFormBearing.Text = "Bearing:";
             }
             else
             {
                 form.txtEntryCountryWorked.Text = country.Name;
-                if (form.txtEntryCQZone.TextLength == 0)
+                ClearNoCountryMessage(small);
+                // Zones typed by hand stay; zones an earlier lookup filled give way to this call's.
+                if (form.txtEntryCQZone.TextLength == 0 || form.txtEntryCQZone.Text == filledCQZone)
                 {
-                    form.txtEntryCQZone.Text = country.CQZone.ToString();
+                    form.txtEntryCQZone.Text = filledCQZone = country.CQZone.ToString();
                 }
-                if (form.txtEntryITUz.TextLength == 0)
+                if (form.txtEntryITUz.TextLength == 0 || form.txtEntryITUz.Text == filledITUZone)
                 {
-                    form.txtEntryITUz.Text = country.ITUZone.ToString();
+                    form.txtEntryITUz.Text = filledITUZone = country.ITUZone.ToString();
                 }
                 shortPathBearing = Math.Round(Bearing(Variables.StationLatitude, Variables.StationLongitude, country.Latitude, country.Longitude));
                 showingLongPath = false;
@@ -128,16 +132,28 @@ namespace ZalleDor
             {
                 dialogue.Text = "DUPE";
             }
+            else if (dialogue.Text == "DUPE")
+            {
+                dialogue.Text = "";
+            }
             if (form.txtEntrySpcNum.TextLength == 0 && CallHistory.ContainsKey(call.Text))
             {
                 form.txtEntrySpcNum.Text = CallHistory[call.Text];
             }
         }
 
+        public static void ClearNoCountryMessage(Label small)
+        {
+            if (small.Text.StartsWith("No country found"))
+            {
+                small.Text = "";
+            }
+        }
+
         /// <summary>Each click switches the bearing between the short and the long path.</summary>
         public static void LabelBearingLongPath(Label l)
         {
-            if (shortPathBearing == null)
+            if (shortPathBearing == null || l.Text == "Bearing:")
             {
                 return;
             }

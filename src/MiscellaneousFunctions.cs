@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -17,6 +18,19 @@ namespace ZalleDor
         public static string RegistrationStatus()
         {
             return Variables.userPasswordStatus == "11.9" ? "Registered to " + Variables.StationCall : "Unregistered - 30 contact limit";
+        }
+
+        /// <summary>Hands a web address to the desktop's opener: xdg-open on Linux, the shell on Windows.</summary>
+        public static void OpenUrl(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", url);
+            }
+            else
+            {
+                Process.Start(url);
+            }
         }
 
         public static void DisplayHelpAbout()

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -91,28 +92,33 @@ namespace ZalleDor
     static class N3FJPAPIClient
     {
         /// <summary>Sends every contact of this log to the configured API address; value is the receiver's skip-dupes flag.</summary>
-        public static void AddDirect(string value)
+        public static async void AddDirect(string value)
         {
             int added = 0, skipped = 0;
+            VariablesQSORecord[] qsos = QSOList.QSOlist.ToArray();
             try
             {
-                using (TcpClient client = new TcpClient(Variables.APITransferAddress, Variables.APITransferPort))
+                // The transfer runs off the window's thread, which this copy's own API server needs to answer.
+                await Task.Run(() =>
                 {
-                    StreamReader reader = new StreamReader(client.GetStream());
-                    StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
-                    foreach (VariablesQSORecord qso in QSOList.QSOlist.ToArray())
+                    using (TcpClient client = new TcpClient(Variables.APITransferAddress, Variables.APITransferPort))
                     {
-                        writer.WriteLine("<BOR><APIADD><SKIPDUPES>" + value + "</SKIPDUPES>" + qso.ToXml() + "<EOR>");
-                        if (reader.ReadLine().Contains("ADDED"))
+                        StreamReader reader = new StreamReader(client.GetStream());
+                        StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+                        foreach (VariablesQSORecord qso in qsos)
                         {
-                            added++;
-                        }
-                        else
-                        {
-                            skipped++;
+                            writer.WriteLine("<BOR><APIADD><SKIPDUPES>" + value + "</SKIPDUPES>" + qso.ToXml() + "<EOR>");
+                            if (reader.ReadLine().Contains("ADDED"))
+                            {
+                                added++;
+                            }
+                            else
+                            {
+                                skipped++;
+                            }
                         }
                     }
-                }
+                });
             }
             catch (Exception ex) when (ex is SocketException || ex is IOException)
             {

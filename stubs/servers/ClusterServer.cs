@@ -63,7 +63,7 @@ namespace StubServers
                     }
                 }
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
             {
             }
             lock (clients)
@@ -72,9 +72,14 @@ namespace StubServers
             }
         }
 
+        /// <summary>Stops listening and drops every client, as a cluster that goes down does.</summary>
         public void Stop()
         {
             listener.Stop();
+            lock (clients)
+            {
+                clients.ForEach(c => c.Close());
+            }
         }
     }
 }

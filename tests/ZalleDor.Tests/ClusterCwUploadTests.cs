@@ -21,7 +21,10 @@ namespace ZalleDor.Tests
                     form.btnSpotLast.PerformClick();
                     Assert.Equal("Not connected to a DX cluster.", form.lblDialogue.Text);
                     form.Close();
-                    form = UI.NewForm(() => { Variables.ClusterAddress = "127.0.0.1"; Variables.ClusterPort = port; Variables.StationCall = "IK2ABC"; });
+                    // A network-logging client whose server is down does not keep the cluster from connecting.
+                    form = UI.NewForm(() => { Variables.ClusterAddress = "127.0.0.1"; Variables.ClusterPort = port; Variables.StationCall = "IK2ABC"; NetworkLogging.TCPNetworkLogging = NetworkLogging.TCPNetworkClient = true; NetworkLogging.Port = OtherCopy.FreePort(); });
+                    NetworkLogging.TCPNetworkLogging = false;
+                    Assert.StartsWith("Network: ", form.lblSmallDialogue.Text);
                     form.btnSpotLast.PerformClick();
                     Assert.Equal("There is no contact to spot.", form.lblDialogue.Text);
                     form.txtEntryFrequency.Text = "7.012";
@@ -34,6 +37,10 @@ namespace ZalleDor.Tests
                     UI.Invoke(form, "lvDXSpot_KeyPress", form.lvDXSpot, new KeyPressEventArgs('\r'));
                     Assert.Equal(new[] { "DL1ABC", "7.012", "40" }, new[] { form.txtEntryCall.Text, form.txtEntryFrequency.Text, form.txtEntryBand.Text });
                     Assert.Equal("40", frmDXSpottingGraph2.SpotsPerBand().Single().Key);
+                    cluster.Stop();
+                    for (int i = 0; i < 50 && DXCluster.Connected; i++) UI.Pump(100);
+                    form.btnSpotLast.PerformClick();
+                    Assert.Equal("Not connected to a DX cluster.", form.lblDialogue.Text);
                     Variables.ClusterAddress = "";
                 }
                 finally

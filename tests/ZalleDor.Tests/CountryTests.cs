@@ -25,6 +25,9 @@ namespace ZalleDor.Tests
                 Assert.Equal("Bearing: 185", form.lblFormBearing.Text);
                 UI.Invoke(form, "lblFormBearing_Click", form.lblFormBearing, EventArgs.Empty);
                 Assert.Equal("Bearing: 5", form.lblFormBearing.Text);
+                form.txtEntryCall.Text = "JA1ABD";
+                UI.Invoke(form, "txtEntryRSTR_Enter", form.txtEntryRSTR, EventArgs.Empty);
+                Assert.Equal(new[] { "Japan", "25", "45", "" }, new[] { form.txtEntryCountryWorked.Text, form.txtEntryCQZone.Text, form.txtEntryITUz.Text, form.lblDialogue.Text });
                 Variables.BearingAsCompassPoint = true;
                 form.lblFormBearing.Text = "Bearing: 45";
                 Assert.Equal("Bearing: NE", form.lblFormBearing.Text);
@@ -34,6 +37,10 @@ namespace ZalleDor.Tests
                 UI.Invoke(form, "txtEntryRSTR_Enter", form.txtEntryRSTR, EventArgs.Empty);
                 Assert.Equal("", form.txtEntryCountryWorked.Text);
                 Assert.Contains("Q9ZZZ", form.lblSmallDialogue.Text);
+                UI.Invoke(form, "lblFormBearing_Click", form.lblFormBearing, EventArgs.Empty);
+                Assert.Equal("Bearing:", form.lblFormBearing.Text);
+                form.btnClear.PerformClick();
+                Assert.Equal("", form.lblSmallDialogue.Text);
             });
         }
 
@@ -109,6 +116,14 @@ namespace ZalleDor.Tests
             UI.Run(() =>
             {
                 Form1 form = UI.NewForm(() => Variables.userFormSize = 1.0);
+                float labelFont = MainWorker.lblSecCtl[0].Font.Size;
+                foreach (int percent in new[] { 75, 133 })
+                {
+                    UI.Invoke(form, "Form1_ResizeBegin", form, EventArgs.Empty);
+                    form.ClientSize = new Size(form.ClientSize.Width, form.ClientSize.Height * percent / 100);
+                    UI.Invoke(form, "Form1_ResizeEnd", form, EventArgs.Empty);
+                }
+                Assert.Equal(labelFont, MainWorker.lblSecCtl[0].Font.Size, 0);
                 UI.Invoke(form, "Form1_ResizeBegin", form, EventArgs.Empty);
                 Size before = form.pnlSections.Size;
                 float font = form.txtEntryCall.Font.Size;

@@ -122,18 +122,21 @@ namespace ZalleDor.Tests
             {
                 Form1 form = UI.NewForm();
                 form.listView1.Columns[2].Width = 140;
+                form.listView1.Columns[2].DisplayIndex = 0;
+                UI.Invoke(form, "listView1_ColumnReordered", form.listView1, new ColumnReorderedEventArgs(2, 0, form.listView1.Columns[2]));
+                UI.Pump();
                 form.Close();
                 string widths = MainWorker.userPathSettings + "\\MainListColumnWidth.xml";
                 Assert.True(File.Exists(widths));
                 Form1 again = new Form1();
                 again.Show();
-                Assert.Equal(140, again.listView1.Columns[2].Width);
+                Assert.Equal(new[] { 140, 0 }, new[] { again.listView1.Columns[2].Width, again.listView1.Columns[2].DisplayIndex });
                 UI.Modal(() => again.widthsToolStripMenuItem.PerformClick(), box => { if (box.Text == "Are You Sure?") box.DialogResult = DialogResult.Yes; else box.Close(); });
                 Assert.False(File.Exists(widths));
                 UI.Modal(() => again.orderToolStripMenuItem.PerformClick(), box => { if (box.Text == "Are You Sure?") box.DialogResult = DialogResult.Yes; else box.Close(); });
                 Assert.False(File.Exists(MainWorker.userPathSettings + "\\MainListColumnOrder.xml"));
                 again.Close();
-                Assert.False(File.Exists(widths));
+                Assert.False(File.Exists(widths) || File.Exists(MainWorker.userPathSettings + "\\MainListColumnOrder.xml"));
             });
         }
 

@@ -48,13 +48,19 @@ namespace ZalleDor.Tests
                     UI.Log(form, "I2XYZ", "40", "SSB", "MI", "Italy");
                     string said = null;
                     Action<System.Windows.Forms.Form> read = box => { said = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) ?? box.Text; box.Close(); };
-                    UI.Modal(() => form.transferViaAPIToolStripMenuItem.PerformClick(), read);
+                    Action transfer = () => { said = null; form.transferViaAPIToolStripMenuItem.PerformClick(); for (int i = 0; i < 100 && said == null; i++) UI.Pump(100); };
+                    UI.Modal(transfer, read);
                     Assert.Equal("2 contacts added, 0 skipped.", said);
                     Assert.Equal(new[] { "DL1ABC|20|CW", "I2XYZ|40|PH" }, LogFile.Load(log).Select(q => q.fldCall + "|" + q.fldBand + "|" + q.fldModeContest));
-                    UI.Modal(() => form.transferViaAPIToolStripMenuItem.PerformClick(), read);
+                    UI.Modal(transfer, read);
                     Assert.Equal("0 contacts added, 2 skipped.", said);
+                    // To this copy's own API server, whose answers need this window's thread.
                     Variables.APITransferPort = OtherCopy.FreePort();
-                    UI.Modal(() => form.transferViaAPIToolStripMenuItem.PerformClick(), read);
+                    N3FJPAPIServer.Start(form, Variables.APITransferPort);
+                    UI.Modal(transfer, read);
+                    N3FJPAPIServer.Stop();
+                    Assert.Equal("0 contacts added, 2 skipped.", said);
+                    UI.Modal(transfer, read);
                     Assert.StartsWith("The transfer via API failed", said);
                 }
             });

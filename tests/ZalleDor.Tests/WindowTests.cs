@@ -99,6 +99,11 @@ namespace ZalleDor.Tests
                 Assert.Equal(matches[0], form.txtEntryCall.Text);
                 window.Close();
                 Assert.False(SuperCheckPartial.currentlyShowingForm);
+                form.Close();
+                form = new Form1();
+                form.Show();
+                UI.Pump();
+                Assert.Single(Application.OpenForms.OfType<frmSCP>());
                 SuperCheckPartial.showResultsOnSeperateForm = false;
                 form.txtEntryCall.Text = "IK2";
                 Assert.Contains(matches[0], form.lblSmallDialogue.Text.Split(' '));
@@ -107,12 +112,13 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void VoiceNavigationHandsCaptionsToEspeak()
+        public void VoiceNavigationAndHelpLinksHandOnToEspeakAndXdgOpen()
         {
-            string bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), spoken = Path.Combine(bin, "spoken");
+            string bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), spoken = Path.Combine(bin, "spoken"), opened = Path.Combine(bin, "opened");
             Directory.CreateDirectory(bin);
             File.WriteAllText(Path.Combine(bin, "espeak-ng"), "#!/bin/sh\necho \"$1\" >> " + spoken + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "espeak-ng")).WaitForExit();
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "espeak-ng") + " " + Path.Combine(bin, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
@@ -124,10 +130,15 @@ namespace ZalleDor.Tests
                     UI.Invoke(form.txtEntryCountryWorked, "OnEnter", EventArgs.Empty);
                     Variables.VoiceNavigation = false;
                     UI.Invoke(form.txtEntryCall, "OnEnter", EventArgs.Empty);
+                    foreach (ToolStripMenuItem item in new[] { form.veiwOnlineHelpToolStripMenuItem, form.donateToolStripMenuItem, form.preContestChecklistOnLineToolStripMenuItem })
+                    {
+                        UI.Modal(() => item.PerformClick(), box => { box.DialogResult = DialogResult.Yes; });
+                    }
                 });
-                for (int i = 0; i < 50 && !File.Exists(spoken); i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < 50 && !(File.Exists(spoken) && File.Exists(opened) && File.ReadAllLines(opened).Length == 3); i++) System.Threading.Thread.Sleep(100);
                 System.Threading.Thread.Sleep(200);
                 Assert.Equal(new[] { "Country" }, File.ReadAllLines(spoken));
+                Assert.Equal(new[] { "help", "donations.html", "contestchecklist.html" }, File.ReadAllLines(opened).Select(Path.GetFileName));
             }
             finally
             {
