@@ -98,14 +98,7 @@ namespace ZalleDor
             }
             fileTimer.Enabled = true;
             // The separate results window opens at start as it does after the settings dialog.
-            Shown += (sender, e) =>
-            {
-                if (!SuperCheckPartial.currentlyShowingForm && SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeperateForm)
-                {
-                    new frmSCP(txtEntryCall) { Owner = this }.Show();
-                    txtEntryCall.Focus();
-                }
-            };
+            Shown += (sender, e) => ShowSCPResultsWindow();
         }
 
         /// <summary>Reloads the log file into QSOList, the log list, the multiplier lists and the section colours.</summary>

@@ -720,6 +720,10 @@ namespace ZalleDor
         private void superCheckPartialToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new frmSuperCPSettings().ShowDialog();
+            ShowSCPResultsWindow();
+        }
+        private void ShowSCPResultsWindow()
+        {
             // The separate results window is opened only when none is showing, SCP is enabled and
             // the settings ask for a separate form. Owning it keeps it above this form.
             if (!SuperCheckPartial.currentlyShowingForm && SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeperateForm)
