@@ -71,6 +71,8 @@ namespace ZalleDor
             UpdateTotalOperatingTime();
             NBaC = new NetworkBandAndChat(this);
             tmrTCPCheckRequest.Enabled = NetworkLogging.TCPNetworkLogging && NetworkLogging.TCPNetworkClient;
+            // The connections hand what they receive to this window's thread, which needs the window's handle.
+            CreateHandle();
             // Each connection starts on its own, so one that fails does not stop the others.
             Action<Action> startNetwork = start =>
             {
