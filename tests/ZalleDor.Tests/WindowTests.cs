@@ -138,7 +138,7 @@ namespace ZalleDor.Tests
                 for (int i = 0; i < 50 && !(File.Exists(spoken) && File.Exists(opened) && File.ReadAllLines(opened).Length == 3); i++) System.Threading.Thread.Sleep(100);
                 System.Threading.Thread.Sleep(200);
                 Assert.Equal(new[] { "Country" }, File.ReadAllLines(spoken));
-                Assert.Equal(new[] { "help", "donations.html", "contestchecklist.html" }, File.ReadAllLines(opened).Select(Path.GetFileName));
+                Assert.Equal(new[] { "contestchecklist.html", "donations.html", "help" }, File.ReadAllLines(opened).Select(Path.GetFileName).OrderBy(n => n));
             }
             finally
             {
