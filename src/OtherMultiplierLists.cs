@@ -224,7 +224,7 @@ namespace ZalleDor
                 return;
 
             //HANDLES DXCC ONLY - ALL COUNTIES, SECTIONS, PROVINCES UNDER 4 CHARS SO THAT SETS THE CUTOFF POINT
-            if (value != null && value.Length > 3)
+            if (value != null && (value.Length > 3 || value == "USA"))
             {
                 // Every caller in this class passes method 2, which keeps the band as given and
                 // forces the mode to "PH". For example, ("20", "CW") becomes ("20", "PH"), so a
@@ -445,8 +445,8 @@ namespace ZalleDor
                 }
 
             }
-            //SECTIONS AND PROVINCES - UNDER 4 CHARS
-            if (value != null && value.Length > 0 && value.Length < 4)
+            //SECTIONS AND PROVINCES - UNDER 4 CHARS, USA IS HANDLED AS DXCC ABOVE
+            if (value != null && value.Length > 0 && value.Length < 4 && value != "USA")
             {
                 // The band and mode are normalised again here because the branch above may already
                 // have reassigned them. This is harmless, because method 2 returns the same band

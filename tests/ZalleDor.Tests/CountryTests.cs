@@ -85,6 +85,8 @@ namespace ZalleDor.Tests
                 form.txtEntryFrequency.Text = "14.2";
                 UI.Invoke(form, "txtEntryBandMode_Leave", form.txtEntryFrequency, EventArgs.Empty);
                 Assert.Equal(new object[] { "20", "DX - 1", Variables.MultiplierColorWorked }, new object[] { form.txtEntryBand.Text, form.lblDXList.Text, mi.ForeColor });
+                OtherMultiplierLists.AddToList("20", "CW", "USA");
+                Assert.Equal(new[] { true, false }, new[] { OtherMultiplierLists.OtherMultipliersDX20PH.Contains("USA"), OtherMultiplierLists.OtherMultipliersSections20PH.Contains("USA") });
             });
         }
 
