@@ -854,7 +854,7 @@ namespace ZalleDor
         }
         private void lblOperatingTime_Click(object sender, EventArgs e)
         {
-            MainWorker.UpdateOpTimeClockToRobotQuestion();
+            MainWorker.UpdateOpTimeClockFromUserAnswer();
             this.UpdateTotalOperatingTime();
             this.txtEntryCall.Focus();
         }

@@ -178,7 +178,7 @@ namespace ZalleDor
             return TotalOperatingMinutes + (OpTimeStarted == null ? 0.0 : (DateTime.UtcNow - OpTimeStarted.Value).TotalMinutes);
         }
 
-        public static void UpdateOpTimeClockToRobotQuestion()
+        public static void UpdateOpTimeClockFromUserAnswer()
         {
             string response = ((int)OperatingMinutesNow()).ToString();
             InputBox.Display("Operating Time", "Please enter the total operating time in minutes.", ref response);
