@@ -652,16 +652,7 @@ namespace ZalleDor
             // loaded key, so it can tell whether its copy is behind.
             if (NetworkLogging.TCPNetworkLogging && !NetworkLogging.TCPNetworkClient)
             {
-                NBaC.SendFromServerToClients(string.Concat(new string[]
-                {
-                    "<BOR><NTWK><FROM>",
-                    NetworkBandAndChat.thisClientName,
-                    "</FROM><TRANSACTION>CHECK</TRANSACTION><XMLDATA><COUNT>",
-                    MainWorker.CCounter.ToString(),
-                    "</COUNT><LAST>",
-                    MainWorker.LastLoadedPrimaryKeyNumberIncrement.ToString(),
-                    "</LAST></XMLDATA><EOR>"
-                }));
+                NBaC.SendFromServerToClients("<BOR><NTWK><FROM>" + NetworkBandAndChat.thisClientName + "</FROM><TRANSACTION>CHECK</TRANSACTION><XMLDATA><COUNT>" + MainWorker.CCounter + "</COUNT><LAST>" + MainWorker.LastLoadedPrimaryKeyNumberIncrement + "</LAST></XMLDATA><EOR>");
             }
         }
         private void donateToolStripMenuItem_Click(object sender, EventArgs e)
@@ -833,20 +824,7 @@ namespace ZalleDor
             {
                 // The clipboard can be held by another program and throw. The error is swallowed
                 // so that a click never interrupts logging.
-                Clipboard.SetText(string.Concat(new string[]
-                {
-                    "Trying: ",
-                    this.txtEntryCall.Text,
-                    ", ",
-                    this.txtEntryCountryWorked.Text,
-                    ", ",
-                    this.txtEntryFrequency.Text,
-                    ", ",
-                    this.txtEntryBand.Text,
-                    " ",
-                    this.txtEntryMode.Text,
-                    "!"
-                }));
+                Clipboard.SetText("Trying: " + this.txtEntryCall.Text + ", " + this.txtEntryCountryWorked.Text + ", " + this.txtEntryFrequency.Text + ", " + this.txtEntryBand.Text + " " + this.txtEntryMode.Text + "!");
             }
             catch
             {
